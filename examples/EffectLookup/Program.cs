@@ -1,0 +1,14 @@
+using System;
+using VixenModules.EffectEditor.EffectDescriptorAttributes;
+
+namespace EffectLookup {
+    // Prints the display name of each effect setting key given on the command line.
+    internal static class Program {
+        private static void Main(string[] args) {
+            foreach (string key in args) {
+                string displayName = EffectDisplayNameDescriptors.ResourceManager.GetString(key, EffectDisplayNameDescriptors.Culture);
+                Console.WriteLine(displayName == null ? $"{key}: no display name" : $"{key}: display name \"{displayName}\"");
+            }
+        }
+    }
+}
