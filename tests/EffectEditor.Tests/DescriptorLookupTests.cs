@@ -13,8 +13,15 @@ namespace EffectEditor.Tests {
             Assert.Equal("Butterfly  Type", EffectDisplayNameDescriptors.ResourceManager.GetString("ButterflyType", EffectDisplayNameDescriptors.Culture));
         }
 
+        [Fact]
+        public void DescriptionIsFoundByPropertyAndByKey() {
+            Assert.Equal("Sets the horizontal offset of the effect.", EffectDescriptionDescriptors.XOffset);
+            Assert.Equal("Sets how deep the alternating pattern reaches.", EffectDescriptionDescriptors.ResourceManager.GetString("AlternatingDepth", EffectDescriptionDescriptors.Culture));
+        }
+
         [Theory]
         [InlineData(typeof(EffectDisplayNameDescriptors))]
+        [InlineData(typeof(EffectDescriptionDescriptors))]
         public void EveryStringPropertyHasAValue(Type descriptors) {
             PropertyInfo[] properties = descriptors.GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
                 .Where(property => property.PropertyType == typeof(string)).ToArray();
