@@ -26,9 +26,8 @@ namespace VixenModules.EffectEditor.EffectDescriptorAttributes {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("VixenModules.EffectEditor.EffectDescriptorAttributes.EffectDescriptionDescri" +
+                    resourceMan = new global::System.Resources.ResourceManager("VixenModules.EffectEditor.EffectDescriptorAttributes.EffectDescriptionDescri" +
                             "ptors", typeof(EffectDescriptionDescriptors).Assembly);
-                    resourceMan = temp;
                 }
                 return resourceMan;
             }

@@ -29,9 +29,8 @@ namespace VixenModules.EffectEditor.EffectDescriptorAttributes {
         internal static global::System.Resources.ResourceManager ResourceManager {
             get {
                 if (object.ReferenceEquals(resourceMan, null)) {
-                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("VixenModules.EffectEditor.EffectDescriptorAttributes.EffectDisplayNameD" +
+                    resourceMan = new global::System.Resources.ResourceManager("VixenModules.EffectEditor.EffectDescriptorAttributes.EffectDisplayNameD" +
                             "escriptors", typeof(EffectDisplayNameDescriptors).Assembly);
-                    resourceMan = temp;
                 }
                 return resourceMan;
             }
